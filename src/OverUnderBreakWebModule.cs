@@ -4,7 +4,6 @@ using Zalvotia.Ics.OverUnderBreak.Web.Menus;
 using Zalvotia.Ics.Theme.Home;
 using Microsoft.Extensions.DependencyInjection;
 using Volo.Abp.AspNetCore.Mvc.Localization;
-using Volo.Abp.AspNetCore.Mvc.UI.Bundling;
 using Volo.Abp.AspNetCore.Mvc.UI.Theme.Shared;
 using Volo.Abp.AutoMapper;
 using Volo.Abp.Modularity;

@@ -1,0 +1,7 @@
+namespace Zalvotia.Ics.OverUnderBreak.Enums;
+
+public enum RecordType
+{
+    OverBreak,
+    UnderBreak
+}

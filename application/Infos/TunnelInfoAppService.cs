@@ -1,0 +1,20 @@
+using AutoMapper;
+using Volo.Abp.DependencyInjection;
+using Volo.Abp.Domain.Repositories;
+using Zalvotia.Ics.OverUnderBreak.Infos.Dtos;
+
+namespace Zalvotia.Ics.OverUnderBreak.Infos;
+
+public class TunnelInfoAppService(IRepository<TunnelInfo, Guid> repository, IMapper mapper) : ITunnelInfoAppService, ITransientDependency
+{
+    public async Task<TunnelInfoDto> GetAsync(Guid id) => mapper.Map<TunnelInfoDto>(await repository.GetAsync(id));
+
+    // A filled name or sort name matches the tunnels whose value contains it.
+    public async Task<List<TunnelInfoDto>> GetListAsync(string name, string sortName) => mapper.Map<List<TunnelInfoDto>>((await repository.GetListAsync())
+        .WhereIf(!name.IsNullOrEmpty(), tunnel => tunnel.Name.Contains(name)).WhereIf(!sortName.IsNullOrEmpty(), tunnel => tunnel.SortName.Contains(sortName)));
+
+    public async Task<TunnelInfoDto> CreateAsync(CreateUpdateTunnelInfoDto input) =>
+        mapper.Map<TunnelInfoDto>(await repository.InsertAsync(mapper.Map(input, new TunnelInfo(Guid.NewGuid()))));
+
+    public async Task<TunnelInfoDto> UpdateAsync(Guid id, CreateUpdateTunnelInfoDto input) => mapper.Map<TunnelInfoDto>(mapper.Map(input, await repository.GetAsync(id)));
+}

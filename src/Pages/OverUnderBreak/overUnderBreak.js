@@ -1,0 +1,34 @@
+// Fills the page's table from its data request with the filter's values (a value that the filter offers as a
+// choice shows as the choice's text), and opens, posts and closes the modals.
+const filter = document.getElementById('filter'), table = document.querySelector('table'), modal = document.createElement('dialog');
+document.body.append(modal);
+
+async function load() {
+    const query = new URLSearchParams();
+    for (const [name, value] of new FormData(filter)) if (value) query.set(name.split('.').pop(), value);
+    const items = await (await fetch(table.dataset.url + '?' + query)).json();
+    while (table.rows.length > 1) table.deleteRow(1);
+    for (const item of items) {
+        const row = table.insertRow();
+        for (const { dataset } of table.rows[0].cells) {
+            const cell = row.insertCell(), field = dataset.field, value = item[field?.[0].toLowerCase() + field?.slice(1)];
+            if (dataset.modal) cell.innerHTML = `<button data-modal="${dataset.modal + item.id}">Edit</button>`;
+            else cell.textContent = filter.querySelector(`select[name$=".${field}"] [value="${value}"]`)?.text ?? value;
+        }
+    }
+}
+
+document.onclick = async event => {
+    const url = event.target.dataset.modal;
+    if (!url) return;
+    modal.innerHTML = await (await fetch(url)).text();
+    modal.querySelectorAll('[data-val-required]').forEach(input => input.required = true);
+    modal.querySelector('form').onsubmit = async submit => {
+        submit.preventDefault();
+        const response = await fetch(url, { method: 'POST', body: new FormData(submit.target) });
+        response.ok ? (modal.close(), load()) : alert(await response.text());
+    };
+    modal.showModal();
+};
+filter.onsubmit = event => load(event.preventDefault());
+load();
