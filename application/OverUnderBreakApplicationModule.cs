@@ -6,6 +6,8 @@ using Zalvotia.Ics.OverUnderBreak.Infos.Dtos;
 
 namespace Zalvotia.Ics.OverUnderBreak;
 
+public class OverUnderBreakApplicationContractsModule : AbpModule;
+
 [DependsOn(typeof(OverUnderBreakApplicationContractsModule), typeof(AbpAutoMapperModule))]
 public class OverUnderBreakApplicationModule : AbpModule
 {

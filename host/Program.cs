@@ -4,30 +4,24 @@ using Volo.Abp.Domain.Repositories;
 using Volo.Abp.Modularity;
 using Volo.Abp.VirtualFileSystem;
 using Zalvotia.Ics.OverUnderBreak;
-using Zalvotia.Ics.OverUnderBreak.Enums;
 using Zalvotia.Ics.OverUnderBreak.Infos;
 using Zalvotia.Ics.OverUnderBreak.Records;
 using Zalvotia.Ics.OverUnderBreak.Web;
 
 var builder = WebApplication.CreateBuilder(args);
+builder.Services.AddSingleton(typeof(IRepository<,>), typeof(InMemoryRepository<,>));
 var abpApplication = builder.Services.AddApplication<OverUnderBreakHostModule>();
 var app = builder.Build();
 abpApplication.Initialize(app.Services);
 var fileSets = app.Services.GetRequiredService<IOptions<AbpVirtualFileSystemOptions>>().Value.FileSets;
 app.UseStaticFiles(new StaticFileOptions { FileProvider = new CompositeFileProvider(fileSets) });
 app.MapRazorPages();
-// The lists' data requests, as ABP's API controllers would serve them.
+var (tunnels, records) = (app.Services.GetRequiredService<ITunnelInfoAppService>(), app.Services.GetRequiredService<IUploadRecordSuperAppService>());
 var api = app.MapGroup("/api/over-under-break");
-api.MapGet("tunnel-infos", (string name, string sortName, ITunnelInfoAppService service) => service.GetListAsync(name, sortName));
-api.MapGet("upload-records", (DateTime? startDate, DateTime? endDate, Guid? tunnelId, RecordType? type, IUploadRecordSuperAppService service) =>
-    service.GetListAsync(startDate, endDate, tunnelId, type));
-api.MapGet("upload-record-items", (IUploadRecordSuperAppService service) => service.GetItemListAsync());
+api.MapGet("tunnel-infos", tunnels.GetListAsync);
+api.MapGet("upload-records", records.GetListAsync);
+api.MapGet("upload-record-items", records.GetItemListAsync);
 app.Run();
 
-// In-memory repositories take the place of a database provider.
 [DependsOn(typeof(OverUnderBreakWebModule), typeof(OverUnderBreakApplicationModule))]
-public class OverUnderBreakHostModule : AbpModule
-{
-    public override void ConfigureServices(ServiceConfigurationContext context) =>
-        context.Services.AddSingleton(typeof(IRepository<,>), typeof(InMemoryRepository<,>));
-}
+public class OverUnderBreakHostModule : AbpModule;

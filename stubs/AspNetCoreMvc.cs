@@ -1,6 +1,4 @@
-// Stand-in for ABP's ASP.NET Core MVC and UI packages (Volo.Abp.AspNetCore.Mvc*): the page base class, and the MVC
-// setup with data-annotation localization and exception handling; and for the maker's theme and UI packages, whose
-// layout is Pages/Shared/_Layout.cshtml.
+// Stand-in for ABP's ASP.NET Core MVC and UI packages, and the maker's theme (layout: Pages/Shared/_Layout.cshtml).
 using System.Reflection;
 using AutoMapper;
 using Microsoft.AspNetCore.Http;
@@ -61,7 +59,6 @@ namespace Volo.Abp.AspNetCore.Mvc.UI.Theme.Shared
         }
     }
 
-    // Answers a UserFriendlyException with its message and status 403, as ABP does.
     public class AbpExceptionFilter : IExceptionFilter
     {
         public void OnException(ExceptionContext context)

@@ -1,5 +1,4 @@
-// Stand-in for ABP's AutoMapper integration (Volo.Abp.AutoMapper): one mapper from the profiles of the assemblies
-// that modules add, validated at start where a module asks for it.
+// Stand-in for ABP's AutoMapper integration: one mapper of the modules' profiles, made and validated at start.
 using System.Reflection;
 using AutoMapper;
 using Microsoft.Extensions.DependencyInjection;

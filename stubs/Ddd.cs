@@ -1,5 +1,4 @@
-// Stand-in for ABP's DDD packages and database provider: entities, and repositories that keep them in memory for
-// the life of the process.
+// Stand-in for ABP's DDD packages and database provider: repositories keep the entities in memory.
 using System.Collections.Immutable;
 using Volo.Abp.Domain.Entities;
 
@@ -7,7 +6,7 @@ namespace Volo.Abp.Domain.Entities
 {
     public abstract class Entity<TKey>(TKey id)
     {
-        public TKey Id { get; protected set; } = id;
+        public TKey Id { get; } = id;
     }
 }
 

@@ -1,4 +1,4 @@
-// Stand-in for ABP's navigation (Volo.Abp.UI.Navigation): the main menu that menu contributors fill.
+// Stand-in for ABP's navigation: the main menu that menu contributors fill.
 namespace Volo.Abp.UI.Navigation;
 
 public class AbpNavigationOptions

@@ -1,4 +1,4 @@
-// Stand-in for ABP's virtual file system (Volo.Abp.VirtualFileSystem): the file sets that modules embed.
+// Stand-in for ABP's virtual file system: the file sets that modules embed.
 using Microsoft.Extensions.FileProviders;
 
 namespace Volo.Abp.VirtualFileSystem;

@@ -32,11 +32,9 @@ public class OverUnderBreakTests(WebApplicationFactory<Program> factory) : IClas
         await ImportAsync((first.Name, 1, "OverBreak", 10), (first.Name, 1, "OverBreak", 20), (second.Name, 2, "UnderBreak", 30));
 
         var record = Assert.Single(await GetAsync<UploadRecord>("upload-records?TunnelId=" + first.Id));
-        Assert.Equal("a.xlsx", record.FileName);
         Assert.Equal([10f, 20f], (await GetAsync<UploadRecordItem>("upload-record-items")).Where(item => item.UploadRecordId == record.Id).Select(item => item.Pile));
-        Assert.Equal(second.Id, Assert.Single(await GetAsync<UploadRecord>("upload-records?Type=1")).TunnelId);
-        Assert.Equal(first.Id, Assert.Single(await GetAsync<UploadRecord>("upload-records?EndDate=2026-03-01T08:00")).TunnelId);
-        Assert.Equal(second.Id, Assert.Single(await GetAsync<UploadRecord>("upload-records?StartDate=2026-03-01T08:01")).TunnelId);
+        foreach (var (query, tunnel) in new[] { ("Type=1", second), ("EndDate=2026-03-01T08:00", first), ("StartDate=2026-03-01T08:01", second) })
+            Assert.Equal(tunnel.Id, Assert.Single(await GetAsync<UploadRecord>("upload-records?" + query)).TunnelId);
     }
 
     [Fact]

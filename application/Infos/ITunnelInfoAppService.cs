@@ -6,6 +6,6 @@ public interface ITunnelInfoAppService
 {
     Task<TunnelInfoDto> GetAsync(Guid id);
     Task<List<TunnelInfoDto>> GetListAsync(string name, string sortName);
-    Task<TunnelInfoDto> CreateAsync(CreateUpdateTunnelInfoDto input);
-    Task<TunnelInfoDto> UpdateAsync(Guid id, CreateUpdateTunnelInfoDto input);
+    Task CreateAsync(CreateUpdateTunnelInfoDto input);
+    Task UpdateAsync(Guid id, CreateUpdateTunnelInfoDto input);
 }

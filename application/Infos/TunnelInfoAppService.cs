@@ -9,12 +9,10 @@ public class TunnelInfoAppService(IRepository<TunnelInfo, Guid> repository, IMap
 {
     public async Task<TunnelInfoDto> GetAsync(Guid id) => mapper.Map<TunnelInfoDto>(await repository.GetAsync(id));
 
-    // A filled name or sort name matches the tunnels whose value contains it.
     public async Task<List<TunnelInfoDto>> GetListAsync(string name, string sortName) => mapper.Map<List<TunnelInfoDto>>((await repository.GetListAsync())
         .WhereIf(!name.IsNullOrEmpty(), tunnel => tunnel.Name.Contains(name)).WhereIf(!sortName.IsNullOrEmpty(), tunnel => tunnel.SortName.Contains(sortName)));
 
-    public async Task<TunnelInfoDto> CreateAsync(CreateUpdateTunnelInfoDto input) =>
-        mapper.Map<TunnelInfoDto>(await repository.InsertAsync(mapper.Map(input, new TunnelInfo(Guid.NewGuid()))));
+    public Task CreateAsync(CreateUpdateTunnelInfoDto input) => repository.InsertAsync(mapper.Map(input, new TunnelInfo(Guid.NewGuid())));
 
-    public async Task<TunnelInfoDto> UpdateAsync(Guid id, CreateUpdateTunnelInfoDto input) => mapper.Map<TunnelInfoDto>(mapper.Map(input, await repository.GetAsync(id)));
+    public async Task UpdateAsync(Guid id, CreateUpdateTunnelInfoDto input) => mapper.Map(input, await repository.GetAsync(id));
 }

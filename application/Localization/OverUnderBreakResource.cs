@@ -1,4 +1,3 @@
 namespace Zalvotia.Ics.OverUnderBreak.Localization;
 
-// Its English texts are in OverUnderBreakResource.resx.
 public class OverUnderBreakResource;

@@ -11,7 +11,6 @@ public class UploadRecordSuperAppService(IRepository<UploadRecord, Guid> recordR
     IRepository<UploadRecordItem, Guid> itemRepository, IRepository<TunnelInfo, Guid> tunnelRepository)
     : IUploadRecordSuperAppService, ITransientDependency
 {
-    // The rows of one tunnel, record time and type make one record, each row one of its items.
     public async Task ImportAsync(string fileName, byte[] bytes)
     {
         var tunnels = await tunnelRepository.GetListAsync();

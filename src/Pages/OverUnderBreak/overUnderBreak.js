@@ -1,5 +1,4 @@
-// Fills the page's table from its data request with the filter's values (a value that the filter offers as a
-// choice shows as the choice's text), and opens, posts and closes the modals.
+// Fills the table from its data request with the filter's values (a choice shows as its text), and runs the modals.
 const filter = document.getElementById('filter'), table = document.querySelector('table'), modal = document.createElement('dialog');
 document.body.append(modal);
 
@@ -11,9 +10,9 @@ async function load() {
     for (const item of items) {
         const row = table.insertRow();
         for (const { dataset } of table.rows[0].cells) {
-            const cell = row.insertCell(), field = dataset.field, value = item[field?.[0].toLowerCase() + field?.slice(1)];
+            const cell = row.insertCell(), value = item[dataset.field];
             if (dataset.modal) cell.innerHTML = `<button data-modal="${dataset.modal + item.id}">Edit</button>`;
-            else cell.textContent = filter.querySelector(`select[name$=".${field}"] [value="${value}"]`)?.text ?? value;
+            else cell.textContent = filter.querySelector(`select[name$=".${dataset.field}" i] [value="${value}"]`)?.text ?? value;
         }
     }
 }
