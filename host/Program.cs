@@ -13,8 +13,7 @@ builder.Services.AddSingleton(typeof(IRepository<,>), typeof(InMemoryRepository<
 var abpApplication = builder.Services.AddApplication<OverUnderBreakHostModule>();
 var app = builder.Build();
 abpApplication.Initialize(app.Services);
-var fileSets = app.Services.GetRequiredService<IOptions<AbpVirtualFileSystemOptions>>().Value.FileSets;
-app.UseStaticFiles(new StaticFileOptions { FileProvider = new CompositeFileProvider(fileSets) });
+app.UseStaticFiles(new StaticFileOptions { FileProvider = new CompositeFileProvider(app.Services.GetRequiredService<IOptions<AbpVirtualFileSystemOptions>>().Value.FileSets) });
 app.MapRazorPages();
 var (tunnels, records) = (app.Services.GetRequiredService<ITunnelInfoAppService>(), app.Services.GetRequiredService<IUploadRecordSuperAppService>());
 var api = app.MapGroup("/api/over-under-break");

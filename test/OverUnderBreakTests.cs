@@ -19,6 +19,7 @@ public class OverUnderBreakTests(WebApplicationFactory<Program> factory) : IClas
     [Fact]
     public async Task Tunnels_are_created_listed_filtered_and_edited()
     {
+        await _client.GetStringAsync("/Pages/OverUnderBreak/overUnderBreak.js");
         var (first, second) = (await SaveTunnelAsync("CreateModal"), await SaveTunnelAsync("CreateModal"));
         Assert.Equal(second.Id, Assert.Single(await GetAsync<TunnelInfoDto>("tunnel-infos?SortName=" + second.Name)).Id);
         Assert.Contains($"value=\"{first.SortName}\"", await _client.GetStringAsync("/OverUnderBreak/Infos/TunnelInfo/EditModal?id=" + first.Id));
