@@ -18,4 +18,4 @@ public class ApplicationMenu
     public List<ApplicationMenuItem> Items { get; } = [];
 }
 
-public record ApplicationMenuItem(string Name, string DisplayName, string Url);
+public record ApplicationMenuItem(string DisplayName, string Url);

@@ -12,7 +12,7 @@ public class OverUnderBreakMenuContributor : IMenuContributor
         var l = context.ServiceProvider.GetRequiredService<IStringLocalizer<OverUnderBreakResource>>();
         foreach (var (name, url) in new[] { (OverUnderBreakMenus.Home, "Home"), (OverUnderBreakMenus.TunnelInfo, "Infos/TunnelInfo"),
                      (OverUnderBreakMenus.UploadRecord, "Records/UploadRecord"), (OverUnderBreakMenus.UploadRecordItem, "Records/UploadRecordItem") })
-            context.Menu.Items.Add(new ApplicationMenuItem(name, l[name], "/OverUnderBreak/" + url));
+            context.Menu.Items.Add(new ApplicationMenuItem(l[name], "/OverUnderBreak/" + url));
         return Task.CompletedTask;
     }
 }
