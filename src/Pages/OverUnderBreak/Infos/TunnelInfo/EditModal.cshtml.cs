@@ -32,7 +32,7 @@ namespace Zalvotia.Ics.OverUnderBreak.Web.Pages.OverUnderBreak.Infos.TunnelInfo
         public virtual async Task OnGetAsync()
         {
             var dto = await _service.GetAsync(Id);
-;            ViewModel = ObjectMapper.Map<TunnelInfoDto, CreateEditTunnelInfoViewModel>(dto);
+            ViewModel = ObjectMapper.Map<TunnelInfoDto, CreateEditTunnelInfoViewModel>(dto);
         }
         public virtual async Task<IActionResult> OnPostAsync()
         {
