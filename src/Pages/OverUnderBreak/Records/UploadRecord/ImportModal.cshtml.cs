@@ -11,7 +11,7 @@ namespace Zalvotia.Ics.OverUnderBreak.Web.Pages.OverUnderBreak.Records.UploadRec
     public class ImportModalModel : OverUnderBreakPageModel
     {
         [Required]
-        [Display(Name = "CrownSettlementRecordExcelFiles")]
+        [Display(Name = "UploadRecordExcelFiles")]
         [DataType(DataType.Upload)]
         public IFormFile UploadFile { get; set; }
 
